@@ -44,6 +44,7 @@ namespace PPCAdvancedSet2
             return (DeviceType << 16) | (Access << 14) | (Function << 2) | Method;
         }
         private bool bComboDrop;
+        private string saveError;
         //SOFTRESETコードを呼び出す
         private static uint ResetPocketPC()
         {
@@ -117,8 +118,14 @@ namespace PPCAdvancedSet2
         private void menuItem1_Click(object sender, System.EventArgs e)
         {
             // Settings are written before the restart prompt, so they are saved even when the user
-            // answers No.
+            // answers No. A failed write is shown instead of the prompt.
+            saveError = null;
             setStatus();
+            if (saveError != null)
+            {
+                MessageBox.Show(saveError);
+                return;
+            }
             // The default button is Button2 (No), so pressing Enter by accident doesn't restart
             // the device.
             if (MessageBox.Show(rm.GetString("ResetMessage") + "\n" + rm.GetString("ResetMessage2"), rm.GetString("ResetMessageTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -189,7 +196,10 @@ namespace PPCAdvancedSet2
             if (reg == null)
                 chkClearType.Checked = false;
             else
+            {
                 chkClearType.Checked = true;
+                reg.Close();
+            }
 
             //IEフォントのスムージング
             dw = this.getdword(false, "Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings", "ClearTypeText");
@@ -313,9 +323,9 @@ namespace PPCAdvancedSet2
 
         private int getdword(bool bHKCU, string keyname, string dwordname)
         {
+            RegistryKey reg = null;
             try
             {
-                RegistryKey reg;
                 if (bHKCU)
                     reg = Registry.CurrentUser.OpenSubKey(keyname, false);
                 else
@@ -324,12 +334,16 @@ namespace PPCAdvancedSet2
                 // missing key (reg is null) throws and ends up as -1, so callers can't tell
                 // "absent" from "unreadable".
                 int s = (int)reg.GetValue(@dwordname);
-                reg.Close();
                 return s;
             }
             catch
             {
                 return -1;
+            }
+            finally
+            {
+                if (reg != null)
+                    reg.Close();
             }
         }
 
@@ -354,19 +368,30 @@ namespace PPCAdvancedSet2
 
                 // A null value only makes sure the key exists. LoadStatus treats the key's
                 // presence as "ClearType on", so this call is the whole effect.
-                if (value != null)
-                    reg.SetValue(@dwordname, value);
-                reg.Close();
+                // The key is closed even when the write fails. Closing can write too, so its
+                // failure is caught with the others.
+                try
+                {
+                    if (value != null)
+                        reg.SetValue(@dwordname, value);
+                }
+                finally
+                {
+                    reg.Close();
+                }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                saveError = ex.Message;
+            }
         }
 
         private void reference()
         {
+            RegistryKey reg = null;
             try
             {
-                RegistryKey reg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today", false);
+                reg = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today", false);
                 string skin = (string)reg.GetValue("Skin");
                 // This keeps the last backslash, so the substring appends straight onto the Today
                 // key path below. A skin value with no backslash makes LastIndexOf return -1,
@@ -396,6 +421,11 @@ namespace PPCAdvancedSet2
             }
             catch
             {
+            }
+            finally
+            {
+                if (reg != null)
+                    reg.Close();
             }
         }
 
