@@ -92,7 +92,7 @@ namespace PPCAdvancedSet2
                 this.GetType().Assembly);
         }
 
-        private void comboBox1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void FontCacheList_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             switch (e.KeyData)
             {
@@ -496,7 +496,7 @@ namespace PPCAdvancedSet2
             this.FontCacheList.Items.Add(resources.GetString("FontCacheList.Items2"));
             this.FontCacheList.Items.Add(resources.GetString("FontCacheList.Items3"));
             this.FontCacheList.Name = "FontCacheList";
-            this.FontCacheList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.comboBox1_KeyDown);
+            this.FontCacheList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FontCacheList_KeyDown);
             // 
             // chkClearType
             // 
