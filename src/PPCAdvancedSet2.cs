@@ -333,8 +333,7 @@ namespace PPCAdvancedSet2
                 // The value must be a boxed int (a DWORD). Any other type, a missing value, or a
                 // missing key (reg is null) throws and ends up as -1, so callers can't tell
                 // "absent" from "unreadable".
-                int s = (int)reg.GetValue(@dwordname);
-                return s;
+                return (int)reg.GetValue(dwordname);
             }
             catch
             {
@@ -373,7 +372,7 @@ namespace PPCAdvancedSet2
                 try
                 {
                     if (value != null)
-                        reg.SetValue(@dwordname, value);
+                        reg.SetValue(dwordname, value);
                 }
                 finally
                 {
